@@ -219,6 +219,7 @@ namespace CS_ForcedOscillation {
 			this.txtConstK.Name = "txtConstK";
 			this.txtConstK.Size = new System.Drawing.Size(55, 20);
 			this.txtConstK.TabIndex = 55;
+			this.txtConstK.TextChanged += new System.EventHandler(this.txtConstK_TextChanged);
 			// 
 			// label4
 			// 
@@ -510,7 +511,7 @@ namespace CS_ForcedOscillation {
 		}
 
 		/// <summary>
-		/// Also wired to txtGamma, but it always reads txtConstK.
+		/// Wired to txtConstK and txtGamma; either way it reads txtConstK.
 		/// </summary>
 		private void txtConstK_TextChanged(object sender, System.EventArgs e) {
 			if(txtConstK.Text=="") return;
