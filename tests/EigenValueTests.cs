@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using CS_EigenValue;
 using Xunit;
 
@@ -20,6 +21,17 @@ namespace Tests
             Assert.Equal(3 + Math.Sqrt(3), lambda[0], 6);
             Assert.Equal(3, lambda[1], 6);
             Assert.Equal(3 - Math.Sqrt(3), lambda[2], 6);
+        }
+
+        [Fact]
+        public void QrMethodShiftsByTheBlockEigenvalueAndEnds()
+        {
+            var lambda = new double[2];
+            var task = Task.Run(() => QRM.QR_Method(new double[,] { { 1, 1 }, { 1, 1 } }, lambda, 2));
+
+            Assert.True(task.Wait(TimeSpan.FromSeconds(10)));
+            Assert.Equal(2, lambda[0], 6);
+            Assert.Equal(0, lambda[1], 6);
         }
 
         [Fact]

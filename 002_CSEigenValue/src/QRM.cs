@@ -217,9 +217,9 @@ namespace CS_EigenValue
                     // The shift is the block eigenvalue closer to a[m-1,m-1], which speeds
                     // convergence of the last row.
                     if (System.Math.Abs(d4 - d1) < System.Math.Abs(d4 - d2))
-                        d3 = d4 - d1;
+                        d3 = d1;
                     else
-                        d3 = d4 - d2;
+                        d3 = d2;
 
                     // 移動
                     for (i = 0; i < m; i++)
