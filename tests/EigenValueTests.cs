@@ -21,6 +21,11 @@ namespace Tests
             Assert.Equal(3 + Math.Sqrt(3), lambda[0], 6);
             Assert.Equal(3, lambda[1], 6);
             Assert.Equal(3 - Math.Sqrt(3), lambda[2], 6);
+
+            QRM.QR_Method(new double[,] { { 0, 0, 0 }, { 0, 1, 1 }, { 0, 1, 1 } }, lambda, 3);
+            Assert.Equal(2, lambda[0], 6);
+            Assert.Equal(0, lambda[1], 6);
+            Assert.Equal(0, lambda[2], 6);
         }
 
         [Fact]

@@ -234,11 +234,12 @@ namespace CS_EigenValue
                     for (i = 0; i < m - 1; i++)
                     {
                         d5 = System.Math.Sqrt(a[i, i] * a[i, i] + a[i + 1, i] * a[i + 1, i]);
-                        // A column whose two entries are both near zero gets a zero rotation
-                        // instead of dividing by a tiny norm.
+                        // A column whose two entries are both near zero gets the identity
+                        // rotation instead of dividing by a tiny norm.
                         if (System.Math.Abs(d5) < TOL)
                         {
-                            d6 = d8 = 0.0;
+                            d6 = 0.0;
+                            d8 = 1.0;
                         }
                         else
                         {
