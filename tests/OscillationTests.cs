@@ -6,14 +6,17 @@ namespace Tests
 {
     public class ForcedOscillationTests
     {
-        [Fact]
-        public void StartShowsTheCountAndDrawsTheDisplacement()
+        [Theory]
+        [InlineData("500", 1)]
+        [InlineData("1000", 2)]
+        public void StartShowsTheCountAndDrawsTheDisplacement(string numData, int boxCount)
         {
             using (var form = Ui.Open<CS_ForcedOscillation.Form1>())
             {
+                Ui.Get<ComboBox>(form, "cmbNumData").Text = numData;
                 var boxes = Ui.Boxes(() => Ui.Get<Button>(form, "btnStart").PerformClick());
 
-                Assert.Single(boxes);
+                Assert.Equal(boxCount, boxes.Count);
                 Assert.StartsWith("time = ", boxes[0]);
                 Assert.Contains("count = 500", boxes[0]);
                 Assert.True(Ui.Pixels(Ui.Get<PictureBox>(form, "picSpace"), Color.Black) > 400);
@@ -35,18 +38,23 @@ namespace Tests
                 Assert.Equal("20", omega0.Text);
                 constK.Text = "";
                 Assert.Equal("20", omega0.Text);
+                constK.Text = ".";
+                Assert.Equal("20", omega0.Text);
             }
         }
     }
 
     public class SpringTests
     {
-        [Fact]
-        public void StartDrawsACurveForEachOfTheThreeDampings()
+        [Theory]
+        [InlineData("500", 0)]
+        [InlineData("1000", 1)]
+        public void StartDrawsACurveForEachOfTheThreeDampings(string numData, int warnings)
         {
             using (var form = Ui.Open<CS_Spring0.Form1>())
             {
-                Ui.Get<Button>(form, "btnStart").PerformClick();
+                Ui.Get<ComboBox>(form, "cmbNumData").Text = numData;
+                Assert.Equal(warnings, Ui.Boxes(() => Ui.Get<Button>(form, "btnStart").PerformClick()).Count);
 
                 var picture = Ui.Get<PictureBox>(form, "picSpace");
                 Assert.True(Ui.Pixels(picture, Color.Black) > 400);
@@ -69,6 +77,8 @@ namespace Tests
                 Ui.Get<ComboBox>(form, "cmbMass").SelectedItem = "0.01";
                 Assert.Equal("6.32455532033676", omega0.Text);
                 constK.Text = "";
+                Assert.Equal("6.32455532033676", omega0.Text);
+                constK.Text = "-";
                 Assert.Equal("6.32455532033676", omega0.Text);
             }
         }

@@ -382,9 +382,9 @@ namespace CS_ForcedOscillation {
 			numData = Convert.ToInt32(cmbNumData.Text);
 			
 			// Sampling interval in steps. With 200 s, step 0.001 and numData 500: 200/0.001/500 =
-			// 400, and 500/500 = 1, so every 400th step is stored and 500 samples span the run. If
-			// numData is above 500, the integer division NUM_MAX/numData is 0 and this throws.
-			int actStep = (int)(actTime / TIME_STEP / NUM_MAX) / (NUM_MAX / numData) ;
+			// 400, and 500/500 = 1, so every 400th step is stored and 500 samples span the run. A
+			// numData above 500 counts as 500 and one under 1 as 1, so the divisor is never zero.
+			int actStep = (int)(actTime / TIME_STEP / NUM_MAX) / Math.Max(1, NUM_MAX / Math.Max(1, numData)) ;
 			
 			omega0 = Math.Sqrt(constK / mass);
 			txtOmega0.Text = Convert.ToString(omega0);
@@ -436,6 +436,7 @@ namespace CS_ForcedOscillation {
 			float MAGNI_X = (float)(picSpace.Height * 0.4 / amp);
 			
 			x1 = 50; y1 = picSpace.Height / 2f;
+			if(picSpace.Image != null) picSpace.Image.Dispose();
 			picSpace.Image = new Bitmap(picSpace.Width, picSpace.Height);
 			Graphics gp = Graphics.FromImage(picSpace.Image);
 			gp.Clear(Color.White);
@@ -511,11 +512,13 @@ namespace CS_ForcedOscillation {
 		}
 
 		/// <summary>
-		/// Wired to txtConstK and txtGamma; either way it reads txtConstK.
+		/// Wired to txtConstK and txtGamma; either way it reads txtConstK, and returns while that
+		/// box is empty or holds no number yet (as "-" or ".").
 		/// </summary>
 		private void txtConstK_TextChanged(object sender, System.EventArgs e) {
-			if(txtConstK.Text=="") return;
-			constK = Convert.ToDouble(txtConstK.Text);
+			double k;
+			if(!double.TryParse(txtConstK.Text, out k)) return;
+			constK = k;
 			omega0 =Math.Sqrt(constK/mass);
 			txtOmega0.Text = Convert.ToString(omega0);
 			

@@ -301,7 +301,7 @@ namespace CS_Spring0 {
         // フォームロード（デフォルト値設定）
         void Form1_Load(System.Object sender, System.EventArgs e) {
             cmbTimeStep.Items.Add("0.0001");
-            cmbTimeStep.Items.Add("0.005");
+            cmbTimeStep.Items.Add("0.0005");
             cmbTimeStep.Items.Add("0.001");
             cmbTimeStep.Items.Add("0.005");
             cmbTimeStep.Items.Add("0.01");
@@ -360,7 +360,8 @@ namespace CS_Spring0 {
 
             // Samples are kept every InputStep steps so that NUM_MAX samples span actTime.
             // Example: 5 s / 0.001 s / 500 = 10, and 500 / 500 = 1, so every 10th step is stored.
-            int InputStep = ((int)(actTime / timeStep / NUM_MAX)) / (NUM_MAX / numData);
+            // A numData above 500 counts as 500 and one under 1 as 1, so the divisor is never zero.
+            int InputStep = ((int)(actTime / timeStep / NUM_MAX)) / Math.Max(1, NUM_MAX / Math.Max(1, numData));
 
             omega0 = Math.Sqrt(constK / mass);
             txtOmega0.Text = Convert.ToString(omega0);
@@ -430,6 +431,7 @@ namespace CS_Spring0 {
             x1 = (float)50;
             // x2 is the vertical centre, where the zero line is drawn.
             x2 = (float)((float)(picSpace.Height) / (float)2);
+            if (picSpace.Image != null) { picSpace.Image.Dispose(); }
             picSpace.Image = new Bitmap(picSpace.Width, picSpace.Height);
             Graphics g = Graphics.FromImage(picSpace.Image);
             g.Clear(Color.White);
@@ -520,9 +522,11 @@ namespace CS_Spring0 {
 
         // textConstK変更時の処理
         void txtConstK_TextChanged(object sender, System.EventArgs e) {
-            // Returns while the box is cleared during editing, so constK keeps its last value.
-            if (txtConstK.Text == "") { return; }
-            constK = Convert.ToDouble(txtConstK.Text);
+            // Returns while the box is cleared or holds no number yet (as "-" or ".") during
+            // editing, so constK keeps its last value.
+            double k;
+            if (!double.TryParse(txtConstK.Text, out k)) { return; }
+            constK = k;
             // mass is the last value read from cmbMass.
             omega0 = Math.Sqrt(constK / mass);
             txtOmega0.Text = Convert.ToString(omega0);
