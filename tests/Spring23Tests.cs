@@ -29,16 +29,18 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData("2")]
-        [InlineData("3")]
-        public void StartShowsTheCountAndDrawsOneBandPerMass(string freedom)
+        [InlineData("2", "500", 1)]
+        [InlineData("3", "500", 1)]
+        [InlineData("2", "1000", 3)]
+        public void StartShowsTheCountAndDrawsOneBandPerMass(string freedom, string numData, int boxCount)
         {
             using (var form = Ui.Open<CS_Spring23.Form1>())
             {
                 Ui.Get<ComboBox>(form, "cmbFreedom").SelectedItem = freedom;
+                Ui.Get<ComboBox>(form, "cmbNumData").Text = numData;
                 var boxes = Ui.Boxes(() => Ui.Get<Button>(form, "btnStart").PerformClick());
 
-                Assert.Single(boxes);
+                Assert.Equal(boxCount, boxes.Count);
                 Assert.StartsWith("time = ", boxes[0]);
                 Assert.Contains("count = 500", boxes[0]);
                 var picture = Ui.Get<PictureBox>(form, "picSpace");

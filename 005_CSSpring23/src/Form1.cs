@@ -94,8 +94,9 @@ namespace CS_Spring23
             // Simulation steps skipped between stored samples, so that about NUM_MAX samples span
             // the whole run. With actTime 20 and dt 0.001 there are 20000 steps; 20000 / 500 = 40,
             // and NUM_MAX / numData = 500 / 500 = 1, so n = 40 and every 40th step is stored. Both
-            // divisions are integer divisions.
-            int n = (int)((actTime / dt) / NUM_MAX) / (NUM_MAX / numData);
+            // divisions are integer divisions; a numData above 500 counts as 500 and one under 1
+            // as 1, so the divisor is never zero.
+            int n = (int)((actTime / dt) / NUM_MAX) / System.Math.Max(1, NUM_MAX / System.Math.Max(1, numData));
             // Row 0 is never written, because the masses use indices 1 to 3. The plots read only
             // columns 0 to NUM_MAX - 1.
             double[,] DISP = new double[4, NUM_MAX + 1];
@@ -272,6 +273,7 @@ namespace CS_Spring23
             // height. With height 300 and amp 0.5, stepY = 120 and amp maps to 60 pixels.
             float stepY = (float)(0.2d * picSpace.Height / amp);
 
+            if (picSpace.Image != null) picSpace.Image.Dispose();
             picSpace.Image = new Bitmap(picSpace.Width, picSpace.Height);
             Graphics g = System.Drawing.Graphics.FromImage(picSpace.Image);
             g.Clear(Color.White);
@@ -417,6 +419,7 @@ namespace CS_Spring23
             // 138 and amp maps to 69 pixels.
             float stepY = (float)(0.15d * picSpace.Height / amp);
 
+            if (picSpace.Image != null) picSpace.Image.Dispose();
             picSpace.Image = new Bitmap(picSpace.Width, picSpace.Height);
             Graphics g = System.Drawing.Graphics.FromImage(picSpace.Image);
             g.Clear(Color.White);
