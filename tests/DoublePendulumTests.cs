@@ -35,12 +35,14 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void NumDataOtherThan500WarnsAndStillDraws()
+        [Theory]
+        [InlineData("250")]
+        [InlineData("1000")]
+        public void NumDataOtherThan500WarnsAndStillDraws(string numData)
         {
             using (var form = Ui.Open<Form1>())
             {
-                Ui.Get<ComboBox>(form, "cmbNumData").Text = "250";
+                Ui.Get<ComboBox>(form, "cmbNumData").Text = numData;
                 var boxes = Ui.Boxes(() => Ui.Get<Button>(form, "btnStart").PerformClick());
 
                 Assert.Equal(2, boxes.Count);

@@ -108,14 +108,14 @@ namespace CS_DoublePendulum
             time0 = Convert.ToDouble(txtTime0.Text);
 
             method = listMethod.Text;
-            // numData must lie between 1 and 500, or the integer divisor NUM_MAX / numData below
-            // is zero. With dt 0.001, actTime 100 and numData 500, interval is (100 / 0.001 / 500)
-            // / 1 = 200 steps per sample, so 500 samples span 100 s. If actTime / dt is under 500,
-            // interval is 0 and only the first sample is ever taken.
+            // A numData above 500 counts as 500 and one under 1 as 1 below, so the integer
+            // divisor is never zero. With dt 0.001, actTime 100 and numData 500, interval is
+            // (100 / 0.001 / 500) / 1 = 200 steps per sample, so 500 samples span 100 s. If
+            // actTime / dt is under 500, interval is 0 and only the first sample is ever taken.
             numData = Convert.ToInt32(cmbNumData.Text);
 
             //数値を表示すべき時間の間隔
-            interval = (int)(actTime / dt / 500) / (NUM_MAX / numData);
+            interval = (int)(actTime / dt / 500) / Math.Max(1, NUM_MAX / Math.Max(1, numData));
 
             // Angles are entered in degrees from the downward vertical, since z = −l·cos θ below.
             // For example, 80° becomes about 1.396 rad.
@@ -213,8 +213,8 @@ namespace CS_DoublePendulum
                 th1Rad = th1Rad + dth1 * dt;
                 th2Rad = th2Rad + dth2 *　dt;
 
-                double xx1 = l1 * xm;
-                double xx2 = xx1 + l2 * xm2;
+                double xx1 = l1 * Math.Sin(th1Rad);
+                double xx2 = xx1 + l2 * Math.Sin(th2Rad);
                 double zz1 = -l1 * Math.Cos(th1Rad);
                 double zz2 = zz1 - l2 * Math.Cos(th2Rad);
 
@@ -262,16 +262,19 @@ namespace CS_DoublePendulum
             {
                 // Each click redraws only the chart for the chosen method, so results from the
                 // other methods stay on screen for comparison.
+                if (picSpace1.Image != null) picSpace1.Image.Dispose();
                 picSpace1.Image = new Bitmap(picSpace1.Width, picSpace1.Height);
                 g = Graphics.FromImage(picSpace1.Image);
             }
             else if (method == "Runge-Kutta")
             {
+                if (picSpace2.Image != null) picSpace2.Image.Dispose();
                 picSpace2.Image = new Bitmap(picSpace2.Width, picSpace2.Height);
                 g = Graphics.FromImage(picSpace2.Image);
             }
             else
             {
+                if (picSpace3.Image != null) picSpace3.Image.Dispose();
                 picSpace3.Image = new Bitmap(picSpace3.Width, picSpace3.Height);
                 g = Graphics.FromImage(picSpace3.Image);
             }
