@@ -62,11 +62,18 @@ namespace Tests
                 Ui.Get<RadioButton>(form, "radMoon").Checked = true;
 
                 Assert.Equal(30 * 30 / 1.666, Throw(form)[1], 0.2);
+
+                // A flight longer than the 1000 stored samples still replays and draws them all.
+                Ui.Get<TextBox>(form, "txtInterval").Text = "0.01";
+                Ui.Get<CheckBox>(form, "chkLine").Checked = true;
+                Ui.Get<Button>(form, "btnStart2").PerformClick();
+                Assert.Equal(1000, Ui.Get<int>(form, "numMax"));
+                Assert.True(Ui.Pixels(Ui.Get<PictureBox>(form, "picSpace"), Color.Red, 20) > 300);
             }
         }
 
         [Fact]
-        public void StroboReplaysTheBallTickByTickUnlessTheDiameterIsEmpty()
+        public void StroboReplaysTheBallTickByTickUnlessTheScaleOrDiameterIsEmpty()
         {
             using (var form = Ui.Open<CS_Projectile.Form1>())
             {
@@ -83,6 +90,11 @@ namespace Tests
                 Assert.Equal(2, Ui.Get<int>(form, "drawCount"));
                 Assert.True(Ui.Pixels(Ui.Get<PictureBox>(form, "picSpace"), Color.Red, 20) > before);
 
+                Ui.Get<TextBox>(form, "txtScale").Text = "";
+                tick.Invoke(form, new object[] { timer, EventArgs.Empty });
+                Assert.Equal(2, Ui.Get<int>(form, "drawCount"));
+
+                Ui.Get<TextBox>(form, "txtScale").Text = "50.0";
                 Ui.Get<TextBox>(form, "txtDiameter").Text = "";
                 tick.Invoke(form, new object[] { timer, EventArgs.Empty });
                 Assert.Equal(2, Ui.Get<int>(form, "drawCount"));

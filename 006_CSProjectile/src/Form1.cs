@@ -22,8 +22,8 @@ namespace CS_Projectile
 		/// </summary>
 		private static int   NUM_MAX = 1001;
 		/// <summary>
-		/// Index of the last sample, set by calcPos only when a stored sample falls below -0.1 m;
-		/// otherwise it keeps its previous value (0 before any landing).
+		/// Index of the last sample, set by calcPos when a stored sample falls below -0.1 m or
+		/// when the arrays fill first.
 		/// </summary>
 		private int          numMax;						//データ数
 		private double       velocity;
@@ -143,14 +143,15 @@ namespace CS_Projectile
 		{
 			// A fresh blank bitmap replaces the old one, so any paths or balls already drawn are
 			// discarded.
+			if(picSpace.Image != null) picSpace.Image.Dispose();
 			picSpace.Image = new Bitmap(picSpace.Width, picSpace.Height);
 			g = Graphics.FromImage(picSpace.Image);
 			g.Clear(Color.White);
 
-			if(txtScale.Text == "") return;
-
 			float a, b;
-			double c = Convert.ToDouble(txtScale.Text);
+			// An empty box, or one that holds no number yet (as "-" or "."), leaves it blank.
+			double c;
+			if(!double.TryParse(txtScale.Text, out c)) return;
 			if(c == 0.0) return;
 
 			// Pixels per metre: the scale value spans 70% of the box height. Example: height 304
@@ -224,6 +225,7 @@ namespace CS_Projectile
 
 			g = Graphics.FromImage(picSpace.Image);
 			g.Clear(Color.White);
+			g.Dispose();
 			// drawScale builds a new blank bitmap with axes, which is what actually resets the
 			// view.
 			drawScale();
@@ -442,6 +444,8 @@ namespace CS_Projectile
 				posZ   = nextPosZ;
 				velocZ = nextVelocZ;
 			}
+			// The arrays filled before the ball landed, so the last slot ends the replay and path.
+			if(i >= NUM_MAX) this.numMax = NUM_MAX - 1;
 			drawCount = 0;
 			if(chkStrobo.Checked == true)
 			{
@@ -468,7 +472,9 @@ namespace CS_Projectile
 		{
 			int i;
 			float gx, gy, gx1, gy1, gx2, gy2;
-			float scale = Convert.ToSingle(txtScale.Text);
+			float scale;
+			// Without a scale there is no axis to draw the path on.
+			if(!float.TryParse(txtScale.Text, out scale)) return;
 			float width = 0.7f * picSpace.Height/scale;
 			gx = 50.0f;
 			gy = picSpace.Height * 0.9f;
@@ -476,8 +482,8 @@ namespace CS_Projectile
 			gx1 = gx + posY[0] * width;
 			gy1 = gy - (float)posZ[0]*width;
 			// Each segment starts where the previous one ended, joining the stored samples in
-			// order.
-			for(i=1;i<numMax;i++)
+			// order up to the last one, numMax.
+			for(i=1;i<=numMax;i++)
 			{
 				gx2 = gx + posY[i] * width;
 				gy2 = gy - posZ[i]*width;
@@ -499,13 +505,13 @@ namespace CS_Projectile
 			}
 			// The legend is redrawn on every call at fixed pixel positions along the top.
 			g.DrawLine(new Pen(Color.Black,2.0f), 60, 15, 100, 15);				//凡例
-			g.DrawString("No=0", new Font("Century",10),new SolidBrush(Color.Black), 100.0f, 5.0f);
+			g.DrawString("No=1", new Font("Century",10),new SolidBrush(Color.Black), 100.0f, 5.0f);
 			g.DrawLine(new Pen(Color.Red,2.0f), 160, 15, 200, 15);
-			g.DrawString("No=1", new Font("Century",10),new SolidBrush(Color.Black), 200.0f, 5.0f);
+			g.DrawString("No=2", new Font("Century",10),new SolidBrush(Color.Black), 200.0f, 5.0f);
 			g.DrawLine(new Pen(Color.Blue,2.0f), 260, 15, 300, 15);
-			g.DrawString("No=2", new Font("Century",10),new SolidBrush(Color.Black), 300.0f, 5.0f);
+			g.DrawString("No=3", new Font("Century",10),new SolidBrush(Color.Black), 300.0f, 5.0f);
 			g.DrawLine(new Pen(Color.DarkRed,2.0f), 360, 15, 400, 15);
-			g.DrawString("No=3", new Font("Century",10),new SolidBrush(Color.Black), 400.0f, 5.0f);
+			g.DrawString("No=4", new Font("Century",10),new SolidBrush(Color.Black), 400.0f, 5.0f);
 			g.Dispose();
 			picSpace.Invalidate();				//背景の再描画
 		}
@@ -523,7 +529,10 @@ namespace CS_Projectile
 		{
 			int i;
 			float gx, gy, x, y;
-			float scale = Convert.ToSingle(txtScale.Text);
+			float scale;
+			// An empty scale, or one that holds no number yet, skips the tick like an empty
+			// diameter, without advancing drawCount.
+			if(!float.TryParse(txtScale.Text, out scale)) return;
 			float width = 0.7f * picSpace.Height/scale;
 			// An empty diameter skips the tick without advancing drawCount.
 			if(txtDiameter.Text == "" ) return;
@@ -558,13 +567,13 @@ namespace CS_Projectile
 			}
 			drawCount++;
 			g.DrawLine(new Pen(Color.Black,2.0f), 60, 15, 100, 15);				//凡例
-			g.DrawString("No=0", new Font("Century",10),new SolidBrush(Color.Black), 100.0f, 5.0f);
+			g.DrawString("No=1", new Font("Century",10),new SolidBrush(Color.Black), 100.0f, 5.0f);
 			g.DrawLine(new Pen(Color.Red,2.0f), 160, 15, 200, 15);
-			g.DrawString("No=1", new Font("Century",10),new SolidBrush(Color.Black), 200.0f, 5.0f);
+			g.DrawString("No=2", new Font("Century",10),new SolidBrush(Color.Black), 200.0f, 5.0f);
 			g.DrawLine(new Pen(Color.DarkBlue,2.0f), 260, 15, 300, 15);
-			g.DrawString("No=2", new Font("Century",10),new SolidBrush(Color.Black), 300.0f, 5.0f);
+			g.DrawString("No=3", new Font("Century",10),new SolidBrush(Color.Black), 300.0f, 5.0f);
 			g.DrawLine(new Pen(Color.DarkRed,2.0f), 360, 15, 400, 15);
-			g.DrawString("No=3", new Font("Century",10),new SolidBrush(Color.Black), 400.0f, 5.0f);
+			g.DrawString("No=4", new Font("Century",10),new SolidBrush(Color.Black), 400.0f, 5.0f);
 			g.Dispose();
 			picSpace.Invalidate();				//背景の再描画
 		}
