@@ -149,7 +149,7 @@ namespace CS_Projectile
 			g.Clear(Color.White);
 
 			float a, b;
-			// An empty box, or one that holds no number yet (as "-" or "."), leaves it blank.
+			// An empty box, or one that holds no number yet (as "-" or "."), leaves the picture blank.
 			double c;
 			if(!double.TryParse(txtScale.Text, out c)) return;
 			if(c == 0.0) return;
