@@ -180,10 +180,10 @@ namespace CS_EigenValue
             int n)       // 行列の次数
         {
             int i, j, k, m;
-            double d1, d2, d3, d4, d5, d6, det, d8;
+            double d1, d2, d3, d4, d5, d6, d7, d8;
             double[] p = new double[n * n];
             double[] s = new double[n];
-            // QR-mehotd
+            // QR method
             m = n;
             while (m != 1)
             {
@@ -203,15 +203,15 @@ namespace CS_EigenValue
                     d6 = d1 * d4 - d2 * d3;
 
                     // Trace d5 and determinant d6 of the trailing 2x2 block give its two
-                    // eigenvalues; a negative discriminant is treated as zero, so complex pairs
+                    // eigenvalues; a negative discriminant d7 is treated as zero, so complex pairs
                     // are replaced by a real estimate.
-                    det = d5 * d5 - 4.0 * d6;
-                    if (det < 0.0)
-                        det = 0.0;
+                    d7 = d5 * d5 - 4.0 * d6;
+                    if (d7 < 0.0)
+                        d7 = 0.0;
                     else
-                        det = System.Math.Sqrt(det);
+                        d7 = System.Math.Sqrt(d7);
 
-                    d1 = 0.5 * (d5 + det);
+                    d1 = 0.5 * (d5 + d7);
                     d2 = d6 / d1;
 
                     // The shift is the block eigenvalue closer to a[m-1,m-1], which speeds
