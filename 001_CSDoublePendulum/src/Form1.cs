@@ -89,7 +89,7 @@ namespace CS_DoublePendulum
             double[] q10 = new double[5];
             double[] q20 = new double[5];
             // Gill coefficients: a[2] = 0.5·(2 − √2) ≈ 0.2929 and a[3] ≈ 1.7071.
-            double[] a = { 0.0, 0.5, 0.5 * (2.0 - root2), 0.5 * (2.0 + root2), 0.16666666666666666 };
+            double[] a = { 0.0, 0.5, 0.5 * (2.0 - root2), 0.5 * (2.0 + root2), 1.0 / 6.0 };
             double[] l = { 0.0, 2.0, 1.0, 1.0, 2.0 };
             double[] b = { 0.0, 0.5, 0.5 * (2.0 - root2), 0.5 * (2.0 + root2), 0.5 };
 
@@ -115,7 +115,7 @@ namespace CS_DoublePendulum
             numData = Convert.ToInt32(cmbNumData.Text);
 
             //数値を表示すべき時間の間隔
-            interval = (int)(actTime / dt / 500) / Math.Max(1, NUM_MAX / Math.Max(1, numData));
+            interval = (int)(actTime / dt / NUM_MAX) / Math.Max(1, NUM_MAX / Math.Max(1, numData));
 
             // Angles are entered in degrees from the downward vertical, since z = −l·cos θ below.
             // For example, 80° becomes about 1.396 rad.
@@ -254,7 +254,7 @@ namespace CS_DoublePendulum
             // px per metre, so ±68 px. All three charts are scaled by picSpace1's height.
             ampscl = 0.4 * picSpace1.Height / amp;
             x0 = 50.0F;
-            y0 = (float)picSpace1.Height / 2.0F;
+            y0 = picSpace1.Height / 2.0F;
 
             //計算手法ごとに出力場所を分ける
             Graphics g; //指定したPictureBox要素内で描画できるようにする
@@ -296,7 +296,7 @@ namespace CS_DoublePendulum
             g.DrawLine(pen, x0 + 250F, y0, x0 + 250F, y0 - 20F);
 
             // The warning does not stop drawing, and the loops below always read 500 points.
-            if (numData != 500)
+            if (numData != NUM_MAX)
             {
                 MessageBox.Show("numData=500としてください");
             }
@@ -324,7 +324,7 @@ namespace CS_DoublePendulum
             py = y0 - (float)(yy2[0] * ampscl);
 
             //500回分の数を描画したい
-            for (count = 1; count < 500; count++)
+            for (count = 1; count < NUM_MAX; count++)
             {
                 x = x0 + count;
                 y = y0 - (float)(yy2[count] * ampscl);
@@ -342,7 +342,7 @@ namespace CS_DoublePendulum
             px = x0;
             py = y0 - (float)(z2[0] * ampscl);
 
-            for (count = 1; count < 500; count++)
+            for (count = 1; count < NUM_MAX; count++)
             {
                 x = x0 + count;
                 y = y0 - (float)(z2[count] * ampscl);
