@@ -32,7 +32,6 @@ namespace CS_Spring0 {
         private TextBox txtGamma1;
         private TextBox txtGamma0;
 
-        // 追加フィールド
         private double actTime;
         private double mass;
         private double constK;
@@ -340,8 +339,8 @@ namespace CS_Spring0 {
             mass = Convert.ToDouble(cmbMass.Text);
             constK = Convert.ToDouble(txtConstK.Text);
             // This is ω0 = √(k/m). With the defaults, √(10/0.1) = 10 rad/s.
-            double omega0tmp = Math.Sqrt(constK / mass);
-            txtOmega0.Text = Convert.ToString(omega0tmp);
+            omega0 = Math.Sqrt(constK / mass);
+            txtOmega0.Text = Convert.ToString(omega0);
         }
 
         // Startボタンのクリック時の処理
@@ -358,97 +357,97 @@ namespace CS_Spring0 {
             gamma[2] = Convert.ToDouble(txtGamma2.Text);
             numData = Convert.ToInt32(cmbNumData.Text);
 
-            // Samples are kept every InputStep steps so that NUM_MAX samples span actTime.
+            // Samples are kept every inputStep steps so that NUM_MAX samples span actTime.
             // Example: 5 s / 0.001 s / 500 = 10, and 500 / 500 = 1, so every 10th step is stored.
             // A numData above 500 counts as 500 and one under 1 as 1, so the divisor is never zero.
-            int InputStep = ((int)(actTime / timeStep / NUM_MAX)) / Math.Max(1, NUM_MAX / Math.Max(1, numData));
+            int inputStep = (int)(actTime / timeStep / NUM_MAX) / Math.Max(1, NUM_MAX / Math.Max(1, numData));
 
             omega0 = Math.Sqrt(constK / mass);
             txtOmega0.Text = Convert.ToString(omega0);
 
-            double app;
+            double disp;
             double length = length0 + disp0;
             double vel = 0.0;
-            double appvel = length;
+            double position = length;
             double acc;
-            double act = 0.0;
+            double time = 0.0;
             int inputCount = 0;
             int inputCount2 = 0;
 
             // At most NUM_MAX columns are written, and drawGraph reads columns 0 to NUM_MAX-1.
-            double[,] dispEachTime_each_gamma = new double[3, NUM_MAX + 1];
+            double[,] ratio = new double[3, NUM_MAX + 1];
 
             // All state is reset for each gamma so the three curves start from the same initial
             // condition.
             for (int i = 0; i < 3; i++) {
                 length = length0 + disp0;
                 vel = 0.0;
-                appvel = length;
-                act = 0.0;
+                position = length;
+                time = 0.0;
                 inputCount = 0;
                 inputCount2 = 0;
 
                 // The loop ends at whichever comes first: actTime is passed or NUM_MAX samples are
                 // stored.
-                while (act <= actTime && inputCount < NUM_MAX) {
-                    app = length - length0;
-                    // This is the damped oscillator x'' = -(k/m)x - 2γx', where app is the
+                while (time <= actTime && inputCount < NUM_MAX) {
+                    disp = length - length0;
+                    // This is the damped oscillator x'' = -(k/m)x - 2γx', where disp is the
                     // displacement from the rest length.
-                    acc = -constK * app / mass - 2.0 * gamma[i] * vel;
+                    acc = -constK * disp / mass - 2.0 * gamma[i] * vel;
                     // Velocity is updated before position, and the position step uses the new
                     // velocity (semi-implicit Euler). Swapping these two lines gives explicit
                     // Euler, whose amplitude drifts upward over time.
                     vel = vel + acc * timeStep;
-                    appvel = appvel + vel * timeStep;
-                    length = appvel;
+                    position = position + vel * timeStep;
+                    length = position;
 
                     if (inputCount2 == 0) {
                         // The sample is taken before this step's update, so sample 0 is the
                         // initial disp0/length0. With the defaults that is 0.8/1.0 = 0.8.
-                        dispEachTime_each_gamma[i, inputCount] = app / length0;
+                        ratio[i, inputCount] = disp / length0;
                         inputCount = inputCount + 1;
                     }
                     inputCount2 = inputCount2 + 1;
-                    if (inputCount2 == InputStep) {
+                    if (inputCount2 == inputStep) {
                         inputCount2 = 0;
                     }
-                    act = act + timeStep;
+                    time = time + timeStep;
                 }
             }
 
-            drawGraph(gamma, dispEachTime_each_gamma);
+            drawGraph(gamma, ratio);
         }
 
         // グラフの描画
         private void drawGraph(double[] gamma, double[,] ratio) {
             int i;
-            float x1, x2, xNew, yNew, x1old, y1old;
+            float x1, y1, xNew, yNew, x1old, y1old;
             float amplitude = Convert.ToSingle(txtAmplitude.Text);
             // ±amplitude maps to 40% of the picture height either side of the zero line. With a
             // height of 340 and amp 1, coefY is 136.
             float coefY = (float)(0.4 * picSpace.Height / amplitude);
 
-            x1 = (float)50;
-            // x2 is the vertical centre, where the zero line is drawn.
-            x2 = (float)((float)(picSpace.Height) / (float)2);
+            x1 = 50;
+            // y1 is the vertical centre, where the zero line is drawn.
+            y1 = picSpace.Height / 2f;
             if (picSpace.Image != null) { picSpace.Image.Dispose(); }
             picSpace.Image = new Bitmap(picSpace.Width, picSpace.Height);
             Graphics g = Graphics.FromImage(picSpace.Image);
             g.Clear(Color.White);
 
             Pen bluePen = new Pen(Color.Blue, 1);
-            // The axis runs from 1.8·x2 to 0.2·x2, which is exactly the ±amplitude tick positions.
-            g.DrawLine(bluePen, x1, x2 * (float)1.8, x1, x2 * (float)0.2);
-            g.DrawLine(bluePen, x1, x2, x1 + 500, x2);
-            g.DrawLine(bluePen, x1, x2 - (float)(amplitude * coefY), x1 - 5, x2 - (float)(amplitude * coefY));
-            g.DrawString("" + Convert.ToString(amplitude), new Font("Century", 10), new SolidBrush(Color.Blue), x1 - 30, x2 - (float)(amplitude * coefY + 10));
-            g.DrawString("0", new Font("Century", 10), new SolidBrush(Color.Blue), x1 - 20, x2 - 10);
-            g.DrawString("-" + Convert.ToString(amplitude), new Font("Century", 10), new SolidBrush(Color.Blue), x1 - 35, x2 + (float)(amplitude * coefY - 10));
-            g.DrawLine(bluePen, x1, x2 + (float)(amplitude * coefY), x1 - 5, x2 + (float)(amplitude * coefY));
+            // The axis runs from 1.8·y1 to 0.2·y1, which is exactly the ±amplitude tick positions.
+            g.DrawLine(bluePen, x1, y1 * 1.8f, x1, y1 * 0.2f);
+            g.DrawLine(bluePen, x1, y1, x1 + 500, y1);
+            g.DrawLine(bluePen, x1, y1 - (float)(amplitude * coefY), x1 - 5, y1 - (float)(amplitude * coefY));
+            g.DrawString(Convert.ToString(amplitude), new Font("Century", 10), new SolidBrush(Color.Blue), x1 - 30, y1 - (float)(amplitude * coefY + 10));
+            g.DrawString("0", new Font("Century", 10), new SolidBrush(Color.Blue), x1 - 20, y1 - 10);
+            g.DrawString("-" + Convert.ToString(amplitude), new Font("Century", 10), new SolidBrush(Color.Blue), x1 - 35, y1 + (float)(amplitude * coefY - 10));
+            g.DrawLine(bluePen, x1, y1 + (float)(amplitude * coefY), x1 - 5, y1 + (float)(amplitude * coefY));
             // One pixel per sample, so the tick at x1+500 is actTime and the tick at x1+250 is
             // half of it.
-            g.DrawLine(bluePen, x1 + 500, x2, x1 + 500, x2 - 20);
-            g.DrawLine(bluePen, x1 + 250, x2, x1 + 250, x2 - 20);
+            g.DrawLine(bluePen, x1 + 500, y1, x1 + 500, y1 - 20);
+            g.DrawLine(bluePen, x1 + 250, y1, x1 + 250, y1 - 20);
 
             // Each curve always reads NUM_MAX samples, whatever numData is.
             if (numData != NUM_MAX) {
@@ -457,24 +456,24 @@ namespace CS_Spring0 {
             // Only the preset run times get a label. Any other value leaves the end tick
             // unlabelled.
             if (actTime == 100.0) {
-                g.DrawString("100s", new Font("Century", 10), new SolidBrush(Color.Blue), x1 + 480, x2 + 5);
+                g.DrawString("100s", new Font("Century", 10), new SolidBrush(Color.Blue), x1 + 480, y1 + 5);
             } else if (actTime == 50.0) {
-                g.DrawString("50s", new Font("Century", 10), new SolidBrush(Color.Blue), x1 + 485, x2 + 5);
+                g.DrawString("50s", new Font("Century", 10), new SolidBrush(Color.Blue), x1 + 485, y1 + 5);
             } else if (actTime == 25.0) {
-                g.DrawString("25s", new Font("Century", 10), new SolidBrush(Color.Blue), x1 + 485, x2 + 5);
+                g.DrawString("25s", new Font("Century", 10), new SolidBrush(Color.Blue), x1 + 485, y1 + 5);
             } else if (actTime == 10.0) {
-                g.DrawString("10s", new Font("Century", 10), new SolidBrush(Color.Blue), x1 + 485, x2 + 5);
+                g.DrawString("10s", new Font("Century", 10), new SolidBrush(Color.Blue), x1 + 485, y1 + 5);
             } else if (actTime == 5.0) {
-                g.DrawString("5s", new Font("Century", 10), new SolidBrush(Color.Blue), x1 + 490, x2 + 5);
+                g.DrawString("5s", new Font("Century", 10), new SolidBrush(Color.Blue), x1 + 490, y1 + 5);
             }
 
             Pen blackPen = new Pen(Color.Black, 2);
             x1old = x1;
-            y1old = x2 - (float)(ratio[0, 0] * coefY);
+            y1old = y1 - (float)(ratio[0, 0] * coefY);
             // x advances one pixel per stored sample.
             for (i = 1; i < NUM_MAX; i++) {
                 xNew = x1 + i;
-                yNew = x2 - (float)(ratio[0, i] * coefY);
+                yNew = y1 - (float)(ratio[0, i] * coefY);
                 g.DrawLine(blackPen, x1old, y1old, xNew, yNew);
                 x1old = xNew;
                 y1old = yNew;
@@ -484,10 +483,10 @@ namespace CS_Spring0 {
 
             Pen redPen = new Pen(Color.Red, 2);
             x1old = x1;
-            y1old = x2 - (float)(ratio[1, 0] * coefY);
+            y1old = y1 - (float)(ratio[1, 0] * coefY);
             for (i = 1; i < NUM_MAX; i++) {
                 xNew = x1 + i;
-                yNew = x2 - (float)(ratio[1, i] * coefY);
+                yNew = y1 - (float)(ratio[1, i] * coefY);
                 g.DrawLine(redPen, x1old, y1old, xNew, yNew);
                 x1old = xNew;
                 y1old = yNew;
@@ -497,10 +496,10 @@ namespace CS_Spring0 {
 
             Pen mPen = new Pen(Color.Blue, 2);
             x1old = x1;
-            y1old = x2 - (float)(ratio[2, 0] * coefY);
+            y1old = y1 - (float)(ratio[2, 0] * coefY);
             for (i = 1; i < NUM_MAX; i++) {
                 xNew = x1 + i;
-                yNew = x2 - (float)(ratio[2, i] * coefY);
+                yNew = y1 - (float)(ratio[2, i] * coefY);
                 g.DrawLine(mPen, x1old, y1old, xNew, yNew);
                 x1old = xNew;
                 y1old = yNew;
