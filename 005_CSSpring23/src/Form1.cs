@@ -281,7 +281,7 @@ namespace CS_Spring23
             x1 = 50;
             // Two bands centred at a quarter and three quarters of the height, for example at 75
             // and 225 when the height is 300.
-            y1 = (float)(picSpace.Height / 4.0f);
+            y1 = picSpace.Height / 4.0f;
 
             Pen p = new Pen(Color.Blue, 1);
             g.DrawLine(p, x1, y1 - (float)(amp * stepY), x1, y1 + (float)(amp * stepY));
@@ -300,7 +300,7 @@ namespace CS_Spring23
 
             // The one-pixel-per-sample x axis assumes 500 samples. Any other value only triggers
             // this warning, and drawing goes on.
-            if (numData != 500)
+            if (numData != NUM_MAX)
             {
                 MessageBox.Show("numData=500としてください");
             }
@@ -361,7 +361,7 @@ namespace CS_Spring23
             g.DrawLine(p, x1 + NUM_MAX, y1, x1 + NUM_MAX, y1 - 20);
             g.DrawLine(p, x1 + NUM_MAX / 2, y1, x1 + NUM_MAX / 2, y1 - 20);
 
-            if (numData != 500)
+            if (numData != NUM_MAX)
             {
                 MessageBox.Show("numData=500としてください");
             }
@@ -401,7 +401,7 @@ namespace CS_Spring23
                 stepX1 = x2;
                 stepY1 = y2;
             }
-            g.DrawString("disp[2]", new Font("Century", 10), new SolidBrush(Color.Black), 90, 5 + (float)(picSpace.Height / 2.0f));
+            g.DrawString("disp[2]", new Font("Century", 10), new SolidBrush(Color.Black), 90, 5 + picSpace.Height / 2.0f);
 
             // The picture box keeps the bitmap. Only the Graphics drawing on it is released here,
             // and Invalidate repaints the picture box with the new plot.
@@ -427,7 +427,7 @@ namespace CS_Spring23
             x1 = 50;
             // Bands are centred at 1/6, 3/6 and 5/6 of the height, about 76.7, 230 and 383.3 when
             // the height is 460.
-            y1 = (float)(picSpace.Height / 6.0f);
+            y1 = picSpace.Height / 6.0f;
 
             Pen p = new Pen(Color.Blue, 1);
             g.DrawLine(p, x1, y1 - (float)(amp * stepY), x1, y1 + (float)(amp * stepY));
@@ -441,7 +441,7 @@ namespace CS_Spring23
             g.DrawLine(p, x1 + NUM_MAX, y1, x1 + NUM_MAX, y1 - 20);
             g.DrawLine(p, x1 + NUM_MAX / 2, y1, x1 + NUM_MAX / 2, y1 - 20);
 
-            if (numData != 500)
+            if (numData != NUM_MAX)
             {
                 MessageBox.Show("numData=500としてください");
             }
@@ -498,7 +498,7 @@ namespace CS_Spring23
             g.DrawLine(p, x1 + NUM_MAX, y1, x1 + NUM_MAX, y1 - 20);
             g.DrawLine(p, x1 + NUM_MAX / 2, y1, x1 + NUM_MAX / 2, y1 - 20);
 
-            if (numData != 500)
+            if (numData != NUM_MAX)
             {
                 MessageBox.Show("numData=500としてください");
             }
@@ -539,7 +539,7 @@ namespace CS_Spring23
                 stepY1 = y2;
             }
             // Each band is a third of the height, so the labels are offset by Height/3 steps.
-            g.DrawString("disp[2]", new Font("Century", 10), new SolidBrush(Color.Black), 90, 5 + (float)(picSpace.Height / 3.0f));
+            g.DrawString("disp[2]", new Font("Century", 10), new SolidBrush(Color.Black), 90, 5 + picSpace.Height / 3.0f);
 
             //変位量　３
             y1 = (float)(5.0 * picSpace.Height / 6.0f);
@@ -556,7 +556,7 @@ namespace CS_Spring23
             g.DrawLine(p, x1 + NUM_MAX, y1, x1 + NUM_MAX, y1 - 20);
             g.DrawLine(p, x1 + NUM_MAX / 2, y1, x1 + NUM_MAX / 2, y1 - 20);
 
-            if (numData != 500)
+            if (numData != NUM_MAX)
             {
                 MessageBox.Show("numData=500としてください");
             }
@@ -596,7 +596,7 @@ namespace CS_Spring23
                 stepX1 = x2;
                 stepY1 = y2;
             }
-            g.DrawString("disp[3]", new Font("Century", 10), new SolidBrush(Color.Black), 90, 5 + 2 * (float)(picSpace.Height / 3.0f));
+            g.DrawString("disp[3]", new Font("Century", 10), new SolidBrush(Color.Black), 90, 5 + 2 * (picSpace.Height / 3.0f));
 
             g.Dispose();
             picSpace.Invalidate();
