@@ -480,7 +480,7 @@ namespace CS_Projectile
 			gy = picSpace.Height * 0.9f;
 			g = Graphics.FromImage(picSpace.Image);		//描画
 			gx1 = gx + posY[0] * width;
-			gy1 = gy - (float)posZ[0]*width;
+			gy1 = gy - posZ[0]*width;
 			// Each segment starts where the previous one ended, joining the stored samples in
 			// order up to the last one, numMax.
 			for(i=1;i<=numMax;i++)
