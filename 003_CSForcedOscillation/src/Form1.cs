@@ -365,7 +365,7 @@ namespace CS_ForcedOscillation {
 
 			mass = Convert.ToDouble(cmbMass.Text);
 			constK = Convert.ToDouble(txtConstK.Text);
-			double omega0 = Math.Sqrt(constK/mass);
+			omega0 = Math.Sqrt(constK/mass);
 			txtOmega0.Text = Convert.ToString(omega0);
 		}
 		
